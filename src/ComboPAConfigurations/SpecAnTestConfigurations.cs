@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using NationalInstruments.RFmx.SpecAnMX;
 using NationalInstruments.RFStepTemplates.Common.Parameters;
 
 namespace NationalInstruments.RFStepTemplates.TestConfigurations.ComboPAConfigurations
