@@ -463,7 +463,7 @@ namespace NationalInstruments.RFStepTemplates.TestConfigurations.DUT5GNRConfigur
 								RFmxNRMXLimitedConfigurationChange.NoChange,
 							InstrumentParameters =
 								_rfmxInstrumentParameters,
-							Signal = _uplinkSignalParameterN77W1,
+							Signal = _uplinkSignalParametersN79W1,
 							ModAcc = _nrUplinkModAccParameters,
 							ACP = _nrUplinkACPParameters
 						},

@@ -45,6 +45,7 @@ namespace NationalInstruments.RFStepTemplates.TestConfigurations.Tests
 			Assert.Equal(OptimizationMethod.FlatGain, entry.RFPMParameters.SGPathOptimizationMethod);
 			Assert.Equal(new[] { "VCC1", "VCC2", "VBATT" }, entry.DCPowerParameters.DCPins);
 			Assert.Equal(1e-3, entry.FPGAPowerServoingParameters.BurstSettings.BurstDurationInSeconds);
+			Assert.Equal(79, ((NRUplinkTestParameters)table["NR_Uplink_N79_5000_CW_ANT1_RX2"]).RFmxSignalParameters.Signal.Frame.Subblock.Band);
 		}
 
 		[Fact]
